@@ -1,0 +1,5 @@
+public class CurrentLvl {
+
+    public static int mylvl;
+    public static int level;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class IsAChild : MonoBehaviour {
+
+    public bool IsColliderDoRotate;
+}

@@ -1,0 +1,4 @@
+public class PauselBool {
+
+    public static bool checkbool;
+}
