@@ -4,6 +4,8 @@ using UnityEngine.UI;
 
 public class gamelevelupclickscontrol : MonoBehaviour {
 
+    public Texture2D mytexture;
+
     // Use this for initialization
     void Start () {
 	
@@ -30,7 +32,7 @@ public class gamelevelupclickscontrol : MonoBehaviour {
 
 
     public void OnShareButtonClickes() {
-      
+        new CommonScript().ShareImage(mytexture);
     }
 
     public void OnRestartButtonClicked() {

@@ -213,6 +213,8 @@ public class GameTests {
     [Fact]
     public void LevelCompleteButtons() {
         gamelevelupclickscontrol buttons = Piece<gamelevelupclickscontrol>();
+        buttons.mytexture = new Texture2D(8, 8);
+        AssertShares(buttons.OnShareButtonClickes);
         buttons.OnHomeButtonClick();
         Assert.Equal(0, Scene());
         buttons.OnMenuClicked();
