@@ -17,7 +17,7 @@ public class PlayTheGame : MonoBehaviour {
 
     public Texture2D mytexture;
 
-    private bool muted = false;
+    private static bool muted = false;
 
     /// <summary>
     /// Static, so it survives scene loads: the ads and audio objects are created only on the first

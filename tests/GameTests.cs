@@ -111,7 +111,10 @@ public class GameTests {
         home.OnVolumeClicked(button);
         Assert.Equal(0, AudioListener.volume);
         Assert.Same(home.spritemuted, button.image.sprite);
-        home.OnVolumeClicked(button);
+        // Back on the home screen, a new instance still knows the game is muted.
+        PlayTheGame again = Home();
+        again.spritevolume = home.spritevolume;
+        again.OnVolumeClicked(button);
         Assert.Equal(1, AudioListener.volume);
         Assert.Same(home.spritevolume, button.image.sprite);
     }
