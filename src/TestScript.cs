@@ -5,10 +5,6 @@ using UnityEngine.UI;
 
 public class TestScript : MonoBehaviour
 {
-    public TestScript()
-    {
-    }
-
     void Awake()
     {
 
