@@ -116,8 +116,7 @@ public class PlayTheGame : MonoBehaviour {
             Ads_Script.current.ShowFullScreenAd();
         }
 
-        CommonScript obj = new CommonScript();
-        obj.rateUs();
+        new CommonScript().rateUs();
     }
 
     public void OnShareButtonclicked() {
@@ -125,8 +124,7 @@ public class PlayTheGame : MonoBehaviour {
 
             Ads_Script.current.ShowFullScreenAd();
         }
-        CommonScript obj = new CommonScript();
-        obj.ShareImage(mytexture);
+        new CommonScript().ShareImage(mytexture);
     }
 
     public void removeAds()
