@@ -3,12 +3,12 @@ using UnityEngine;
 
 public class distanceMeasure : MonoBehaviour {
 
-    private Vector3 myvec;
+    private Vector3 startPosition;
     // Use this for initialization
     void Start () {
 
         // The two-argument constructor sets z to 0, so restoring this position also zeroes z.
-        myvec = new Vector3(transform.position.x, transform.position.y);
+        startPosition = new Vector3(transform.position.x, transform.position.y);
 
 
     }
@@ -32,7 +32,7 @@ public class distanceMeasure : MonoBehaviour {
 
                 Debug.Log("Overlaping" + distance);
                 
-                transform.position = myvec;
+                transform.position = startPosition;
 
             }
 
