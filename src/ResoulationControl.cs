@@ -13,11 +13,11 @@ public class ResoulationControl : MonoBehaviour {
 
         float orthographicSize = Camera.main.orthographicSize;
 
-        float finaloratiomultiplier = referenceMultiplier * currentAspectRatio;
+        float finalRatioMultiplier = referenceMultiplier * currentAspectRatio;
 
         // Scales the scene's size by 0.6 × height/width. For example, 1080×1920 gives 0.6 × 1.778
         // ≈ 1.067 times the original.
-        float calculatedOrthographicSize = orthographicSize * finaloratiomultiplier;
+        float calculatedOrthographicSize = orthographicSize * finalRatioMultiplier;
 
         Camera.main.orthographicSize = calculatedOrthographicSize;
 
